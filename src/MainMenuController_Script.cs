@@ -81,31 +81,28 @@ public class MainMenuController_Script : MonoBehaviour
 		minutes = Mathf.FloorToInt(PlayerPrefs.GetFloat("temp11")/60F);
 		// Remainder after whole minutes: a stored 75.4 gives 75 - 60 = 15.
 		seconds = Mathf.FloorToInt(PlayerPrefs.GetFloat("temp11") - minutes * 60);
-		// The expression parses as value - ((seconds*100)%100), and seconds*100 is always a
-		// multiple of 100, so this floors the whole stored time: 75.4 gives minutes 1, seconds 15,
-		// third field 75.
-		milliseconds = Mathf.FloorToInt(PlayerPrefs.GetFloat("temp11") - seconds*100%100);
+		milliseconds = Mathf.FloorToInt(PlayerPrefs.GetFloat("temp11")*100%100);
 		
 		niceTime1 = string.Format("{0:0}:{1:00}:{2:00}", minutes, seconds, milliseconds);	
 		
 		//this is to calculate the mins, secs and ms
 		minutes = Mathf.FloorToInt(PlayerPrefs.GetFloat("temp21")/60F);
 		seconds = Mathf.FloorToInt(PlayerPrefs.GetFloat("temp21") - minutes * 60);
-		milliseconds = Mathf.FloorToInt(PlayerPrefs.GetFloat("temp21") - seconds*100%100);
+		milliseconds = Mathf.FloorToInt(PlayerPrefs.GetFloat("temp21")*100%100);
 		
 		niceTime2 = string.Format("{0:0}:{1:00}:{2:00}", minutes, seconds, milliseconds);	
 		
 		//this is to calculate the mins, secs and ms
 		minutes = Mathf.FloorToInt(PlayerPrefs.GetFloat("temp31")/60F);
 		seconds = Mathf.FloorToInt(PlayerPrefs.GetFloat("temp31") - minutes * 60);
-		milliseconds = Mathf.FloorToInt(PlayerPrefs.GetFloat("temp31") -seconds*100%100);
+		milliseconds = Mathf.FloorToInt(PlayerPrefs.GetFloat("temp31")*100%100);
 		
 		niceTime3 = string.Format("{0:0}:{1:00}:{2:00}", minutes, seconds, milliseconds);	
 		
 		//this is to calculate the mins, secs and ms
 		minutes = Mathf.FloorToInt(PlayerPrefs.GetFloat("temp41")/60F);
 		seconds = Mathf.FloorToInt(PlayerPrefs.GetFloat("temp41") - minutes * 60);
-		milliseconds = Mathf.FloorToInt(PlayerPrefs.GetFloat("temp41") - seconds*100%100);
+		milliseconds = Mathf.FloorToInt(PlayerPrefs.GetFloat("temp41")*100%100);
 		
 		niceTime4 = string.Format("{0:0}:{1:00}:{2:00}", minutes, seconds, milliseconds);	
 		

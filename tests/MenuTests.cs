@@ -112,4 +112,14 @@ public class MenuTests
 		Assert.True(menu.startUpSoundController.buttonSource.isPlaying);
 		Assert.Equal("settingsSoundMenu", Application.loadedLevelName);
 	}
+
+	[Fact]
+	public void BestTimesShowMinutesSecondsAndHundredths()
+	{
+		var menu = Open();
+		PlayerPrefs.SetFloat("temp11", 75.4f);
+		menu.SendMessage("Update");
+		Assert.Equal("1:15:40", menu.scoretextlevel1.text);
+		Assert.Equal("0:00:00", menu.scoretextlevel3.text);
+	}
 }

@@ -167,9 +167,7 @@ public class MainMenuController_Script : MonoBehaviour
 
     {
 
-        bool hasConnection = Network.player.ipAddress.ToString() != "0.0.0.0";
-
-        return hasConnection;
+        return Network.player.ipAddress != "0.0.0.0";
 
     }
 

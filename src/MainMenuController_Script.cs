@@ -108,10 +108,10 @@ public class MainMenuController_Script : MonoBehaviour
 		
 //---------------setting gui text variables---------------
 
-        scoretextlevel1.text ="" + niceTime1;
-		scoretextlevel2.text = "" + niceTime2;
-		scoretextlevel3.text = "" + niceTime3;
-		scoretextlevel4.text = "" + niceTime4;
+        scoretextlevel1.text = niceTime1;
+		scoretextlevel2.text = niceTime2;
+		scoretextlevel3.text = niceTime3;
+		scoretextlevel4.text = niceTime4;
 	}
 
     void OnGUI()
